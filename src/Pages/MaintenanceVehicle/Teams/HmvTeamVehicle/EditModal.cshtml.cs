@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using Volo.Abp.Application.Dtos;
 using Zalvotia.Highway.MaintenanceVehicle.Teams;
 using Zalvotia.Highway.MaintenanceVehicle.Teams.Dtos;
-using Zalvotia.Highway.Shared.Hosting.Gateways.Mvc.Datatables;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Zalvotia.Highway.MaintenanceVehicle.Web.Pages.MaintenanceVehicle.Teams.HmvTeamVehicle.ViewModels;
 using Microsoft.AspNetCore.Mvc;

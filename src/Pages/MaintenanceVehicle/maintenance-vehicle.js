@@ -1,0 +1,32 @@
+// Fills a list page's table from its endpoint and runs its New and Edit dialogs.
+const table = document.querySelector('table[data-api]');
+const rows = table.createTBody();
+const dialog = document.body.appendChild(document.createElement('dialog'));
+
+async function load() {
+    const result = await (await fetch(`/api/maintenance-vehicle/${table.dataset.api}?maxResultCount=1000`)).json();
+    rows.replaceChildren();
+    for (const item of result.items) {
+        const row = rows.insertRow();
+        table.dataset.columns.split(',').forEach(column => row.insertCell().textContent = item[column] ?? '');
+        const edit = row.insertCell().appendChild(document.createElement('button'));
+        edit.textContent = table.dataset.edit;
+        edit.onclick = () => open('/EditModal?id=' + item.id);
+    }
+}
+
+async function open(dialogPage) {
+    const url = location.pathname + dialogPage;
+    dialog.innerHTML = await (await fetch(url)).text();
+    dialog.querySelector('form').onsubmit = async event => {
+        event.preventDefault();
+        if ((await fetch(url, { method: 'POST', body: new FormData(event.target) })).status === 204) {
+            dialog.close();
+            load();
+        }
+    };
+    dialog.showModal();
+}
+
+document.querySelector('[data-new]')?.addEventListener('click', () => open('/CreateModal'));
+load();

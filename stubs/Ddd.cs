@@ -1,0 +1,136 @@
+// Stand-in for ABP's DDD, object-mapping and AutoMapper packages: CRUD services over an EF Core DbContext and AutoMapper.
+using System.Reflection;
+using AutoMapper;
+using AutoMapper.Internal;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Options;
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.DependencyInjection;
+using Volo.Abp.Modularity;
+using Volo.Abp.ObjectMapping;
+
+namespace Volo.Abp.ObjectMapping
+{
+    public interface IObjectMapper
+    {
+        TDestination Map<TSource, TDestination>(TSource source);
+
+        TDestination Map<TSource, TDestination>(TSource source, TDestination destination);
+    }
+
+    public interface IObjectMapper<TContext> : IObjectMapper;
+}
+
+namespace Volo.Abp.AutoMapper
+{
+    public class AutoMapperObjectMapper<TContext>(IMapper mapper) : IObjectMapper<TContext>
+    {
+        public TDestination Map<TSource, TDestination>(TSource source) => mapper.Map<TSource, TDestination>(source);
+
+        public TDestination Map<TSource, TDestination>(TSource source, TDestination destination) => mapper.Map(source, destination);
+    }
+
+    public static class AbpAutoMapperServiceCollectionExtensions
+    {
+        public static void AddAutoMapperObjectMapper<TContext>(this IServiceCollection services) =>
+            services.AddTransient<IObjectMapper<TContext>, AutoMapperObjectMapper<TContext>>();
+    }
+
+    public class AbpAutoMapperOptions
+    {
+        // Each assembly whose profiles make up the configuration, and whether they are validated at start.
+        public Dictionary<Assembly, bool> Maps { get; } = new();
+
+        public void AddMaps<TModule>(bool validate = false) => Maps[typeof(TModule).Assembly] = validate;
+    }
+
+    public class AbpAutoMapperModule : AbpModule
+    {
+        public override void ConfigureServices(ServiceConfigurationContext context)
+        {
+            context.Services.AddSingleton(provider => new MapperConfiguration(configuration =>
+                configuration.AddMaps(provider.GetRequiredService<IOptions<AbpAutoMapperOptions>>().Value.Maps.Keys)).CreateMapper());
+            context.Services.AddTransient<IObjectMapper, AutoMapperObjectMapper<AbpAutoMapperModule>>();
+        }
+
+        public override void OnApplicationInitialization(ApplicationInitializationContext context)
+        {
+            var configuration = (IGlobalConfiguration)context.ServiceProvider.GetRequiredService<IMapper>().ConfigurationProvider;
+            foreach (var map in context.ServiceProvider.GetRequiredService<IOptions<AbpAutoMapperOptions>>().Value.Maps.Where(map => map.Value))
+            {
+                Array.ForEach(map.Key.GetTypes().Where(typeof(Profile).IsAssignableFrom).ToArray(), profile => configuration.AssertConfigurationIsValid(profile.FullName));
+            }
+        }
+    }
+}
+
+namespace Volo.Abp.Application.Dtos
+{
+    public class EntityDto<TKey>
+    {
+        public TKey Id { get; set; }
+    }
+
+    public class PagedAndSortedResultRequestDto
+    {
+        public int MaxResultCount { get; set; } = 10;
+    }
+
+    public class PagedResultDto<T>(IReadOnlyList<T> items)
+    {
+        public IReadOnlyList<T> Items { get; } = items;
+    }
+}
+
+namespace Volo.Abp.Domain.Entities
+{
+    public abstract class Entity<TKey>
+    {
+        public TKey Id { get; set; }
+    }
+}
+
+namespace Volo.Abp.Application.Services
+{
+    public interface ICrudAppService<TEntityDto, TKey, TGetListInput, TCreateUpdateInput>
+    {
+        Task<TEntityDto> GetAsync(TKey id);
+
+        Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input);
+
+        Task<TEntityDto> CreateAsync(TCreateUpdateInput input);
+
+        Task<TEntityDto> UpdateAsync(TKey id, TCreateUpdateInput input);
+    }
+
+    public abstract class CrudAppService<TEntity, TEntityDto, TKey, TGetListInput, TCreateUpdateInput>(DbContext dbContext, IObjectMapper objectMapper)
+        : ICrudAppService<TEntityDto, TKey, TGetListInput, TCreateUpdateInput>, ITransientDependency
+        where TEntity : class
+        where TGetListInput : PagedAndSortedResultRequestDto
+    {
+        public virtual async Task<TEntityDto> GetAsync(TKey id) => MapToDto(await FindAsync(id).ConfigureAwait(false));
+
+        public virtual async Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input) =>
+            new((await dbContext.Set<TEntity>().Take(input.MaxResultCount).ToListAsync().ConfigureAwait(false)).ConvertAll(MapToDto));
+
+        public virtual async Task<TEntityDto> CreateAsync(TCreateUpdateInput input)
+        {
+            var entity = dbContext.Add(objectMapper.Map<TCreateUpdateInput, TEntity>(input)).Entity;
+            await dbContext.SaveChangesAsync().ConfigureAwait(false);
+            return MapToDto(entity);
+        }
+
+        public virtual async Task<TEntityDto> UpdateAsync(TKey id, TCreateUpdateInput input)
+        {
+            var entity = objectMapper.Map(input, await FindAsync(id).ConfigureAwait(false));
+            await dbContext.SaveChangesAsync().ConfigureAwait(false);
+            return MapToDto(entity);
+        }
+
+        private async Task<TEntity> FindAsync(TKey id) =>
+            await dbContext.FindAsync<TEntity>(id).ConfigureAwait(false) ?? throw new KeyNotFoundException($"No {typeof(TEntity).Name} has the id {id}.");
+
+        private TEntityDto MapToDto(TEntity entity) => objectMapper.Map<TEntity, TEntityDto>(entity);
+    }
+}

@@ -1,0 +1,64 @@
+// Stand-in for ABP's navigation package; the sign-in stand-in grants the permissions listed in configuration.
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
+using Microsoft.Extensions.Options;
+using Volo.Abp.DependencyInjection;
+
+namespace Volo.Abp.UI.Navigation;
+
+public static class StandardMenus
+{
+    public const string Main = "Main";
+}
+
+public class AbpNavigationOptions
+{
+    public List<IMenuContributor> MenuContributors { get; } = new();
+}
+
+public interface IMenuContributor
+{
+    Task ConfigureMenuAsync(MenuConfigurationContext context);
+}
+
+public class ApplicationMenuItem(string name, string displayName, string url = null, string icon = null)
+{
+    public string Name { get; } = name;
+
+    public string DisplayName { get; } = displayName;
+
+    public string Url { get; } = url;
+
+    public string Icon { get; } = icon;
+
+    public List<ApplicationMenuItem> Items { get; } = new();
+
+    public void AddItem(ApplicationMenuItem item) => Items.Add(item);
+}
+
+public class ApplicationMenu(string name) : ApplicationMenuItem(name, name);
+
+public class MenuConfigurationContext(ApplicationMenu menu, IServiceProvider serviceProvider)
+{
+    public ApplicationMenu Menu { get; } = menu;
+
+    public IStringLocalizer GetLocalizer<T>() => serviceProvider.GetRequiredService<IStringLocalizer<T>>();
+
+    public Task<bool> IsGrantedAsync(string name) => Task.FromResult(serviceProvider.GetRequiredService<IConfiguration>()
+        .GetSection("GrantedPermissions").GetChildren().Any(permission => permission.Value == name));
+}
+
+public class MenuManager(IOptions<AbpNavigationOptions> options, IServiceProvider serviceProvider) : ITransientDependency
+{
+    public async Task<ApplicationMenu> GetAsync(string name)
+    {
+        var menu = new ApplicationMenu(name);
+        foreach (var contributor in options.Value.MenuContributors)
+        {
+            await contributor.ConfigureMenuAsync(new MenuConfigurationContext(menu, serviceProvider)).ConfigureAwait(false);
+        }
+
+        return menu;
+    }
+}
