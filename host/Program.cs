@@ -1,4 +1,3 @@
-// The example host: starts the module graph and serves its pages, endpoints and scripts.
 using Volo.Abp.Modularity;
 using Zalvotia.Highway.MaintenanceVehicle.Web;
 
@@ -12,6 +11,4 @@ app.MapControllers();
 app.Run();
 
 [DependsOn(typeof(MaintenanceVehicleWebModule))]
-public class HostModule : AbpModule
-{
-}
+public class HostModule : AbpModule;

@@ -1,4 +1,3 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle;
 
 public class MaintenanceVehicleDbContext(DbContextOptions<MaintenanceVehicleDbContext> options) : DbContext(options)

@@ -1,9 +1,8 @@
-// Stand-in for ABP's DDD, object-mapping and AutoMapper packages: CRUD services over an EF Core DbContext and AutoMapper.
+// Stand-in for ABP's DDD, object-mapping and AutoMapper packages: CRUD over EF Core and AutoMapper.
 using System.Reflection;
 using AutoMapper;
 using AutoMapper.Internal;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.DependencyInjection;
@@ -39,7 +38,6 @@ namespace Volo.Abp.AutoMapper
 
     public class AbpAutoMapperOptions
     {
-        // Each assembly whose profiles make up the configuration, and whether they are validated at start.
         public Dictionary<Assembly, bool> Maps { get; } = new();
 
         public void AddMaps<TModule>(bool validate = false) => Maps[typeof(TModule).Assembly] = validate;
@@ -67,20 +65,14 @@ namespace Volo.Abp.AutoMapper
 
 namespace Volo.Abp.Application.Dtos
 {
-    public class EntityDto<TKey>
+    public record EntityDto<TKey>
     {
         public TKey Id { get; set; }
     }
 
-    public class PagedAndSortedResultRequestDto
-    {
-        public int MaxResultCount { get; set; } = 10;
-    }
+    public class PagedAndSortedResultRequestDto;
 
-    public class PagedResultDto<T>(IReadOnlyList<T> items)
-    {
-        public IReadOnlyList<T> Items { get; } = items;
-    }
+    public record PagedResultDto<T>(IReadOnlyList<T> Items);
 }
 
 namespace Volo.Abp.Domain.Entities
@@ -107,29 +99,25 @@ namespace Volo.Abp.Application.Services
     public abstract class CrudAppService<TEntity, TEntityDto, TKey, TGetListInput, TCreateUpdateInput>(DbContext dbContext, IObjectMapper objectMapper)
         : ICrudAppService<TEntityDto, TKey, TGetListInput, TCreateUpdateInput>, ITransientDependency
         where TEntity : class
-        where TGetListInput : PagedAndSortedResultRequestDto
     {
         public virtual async Task<TEntityDto> GetAsync(TKey id) => MapToDto(await FindAsync(id).ConfigureAwait(false));
 
         public virtual async Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input) =>
-            new((await dbContext.Set<TEntity>().Take(input.MaxResultCount).ToListAsync().ConfigureAwait(false)).ConvertAll(MapToDto));
+            new((await dbContext.Set<TEntity>().ToListAsync().ConfigureAwait(false)).ConvertAll(MapToDto));
 
-        public virtual async Task<TEntityDto> CreateAsync(TCreateUpdateInput input)
-        {
-            var entity = dbContext.Add(objectMapper.Map<TCreateUpdateInput, TEntity>(input)).Entity;
-            await dbContext.SaveChangesAsync().ConfigureAwait(false);
-            return MapToDto(entity);
-        }
+        public virtual Task<TEntityDto> CreateAsync(TCreateUpdateInput input) => SaveAsync(dbContext.Add(objectMapper.Map<TCreateUpdateInput, TEntity>(input)).Entity);
 
-        public virtual async Task<TEntityDto> UpdateAsync(TKey id, TCreateUpdateInput input)
+        public virtual async Task<TEntityDto> UpdateAsync(TKey id, TCreateUpdateInput input) =>
+            await SaveAsync(objectMapper.Map(input, await FindAsync(id).ConfigureAwait(false))).ConfigureAwait(false);
+
+        private async Task<TEntityDto> SaveAsync(TEntity entity)
         {
-            var entity = objectMapper.Map(input, await FindAsync(id).ConfigureAwait(false));
             await dbContext.SaveChangesAsync().ConfigureAwait(false);
             return MapToDto(entity);
         }
 
         private async Task<TEntity> FindAsync(TKey id) =>
-            await dbContext.FindAsync<TEntity>(id).ConfigureAwait(false) ?? throw new KeyNotFoundException($"No {typeof(TEntity).Name} has the id {id}.");
+            await dbContext.FindAsync<TEntity>(id).ConfigureAwait(false) ?? throw new KeyNotFoundException($"{typeof(TEntity).Name} {id}");
 
         private TEntityDto MapToDto(TEntity entity) => objectMapper.Map<TEntity, TEntityDto>(entity);
     }

@@ -1,9 +1,8 @@
-// Stand-in for the ABP MVC UI, theme and virtual file system packages that NuGet does not serve here.
+// Stand-in for ABP's MVC UI, theme and virtual file system packages.
 using System.Reflection;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
-using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Options;
 using Volo.Abp.AspNetCore.Mvc.Localization;
@@ -12,11 +11,11 @@ using Volo.Abp.Modularity;
 using Volo.Abp.ObjectMapping;
 using Volo.Abp.VirtualFileSystem;
 
-// Namespaces only named by using lines; C# resolves a namespace only when it holds a type.
-namespace Volo.Abp.AspNetCore.Mvc.UI.Bundling { internal class Namespace; }
-namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap { internal class Namespace; }
-namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared.Bundling { internal class Namespace; }
-namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared.Toolbars { internal class Namespace; }
+// Namespaces that are only named by using lines, each with a type so that C# resolves it.
+namespace Volo.Abp.AspNetCore.Mvc.UI.Bundling { class Namespace; }
+namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap { class Namespace; }
+namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared.Bundling { class Namespace; }
+namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared.Toolbars { class Namespace; }
 
 namespace Volo.Abp.AspNetCore.Mvc.Localization
 {
@@ -67,7 +66,6 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared
                 (type, factory) => factory.Create(localization.AssemblyResources.GetValueOrDefault(type.Assembly, type)));
             mvcBuilder.AddApplicationPartIfNotExists(GetType().Assembly);
             context.Services.ExecutePreConfiguredActions(mvcBuilder);
-            context.Services.AddLocalization();
             context.Services.AddOptions<StaticFileOptions>().Configure<IOptions<AbpVirtualFileSystemOptions>>((options, files) =>
                 options.FileProvider = new CompositeFileProvider(files.Value.FileSets));
         }

@@ -1,9 +1,6 @@
-// Stand-in for ABP's navigation package; the sign-in stand-in grants the permissions listed in configuration.
+// Stand-in for ABP's navigation package; IsGrantedAsync stands in for sign-in, granting configured names.
 using Microsoft.Extensions.Configuration;
-using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
-using Microsoft.Extensions.Options;
-using Volo.Abp.DependencyInjection;
 
 namespace Volo.Abp.UI.Navigation;
 
@@ -47,18 +44,4 @@ public class MenuConfigurationContext(ApplicationMenu menu, IServiceProvider ser
 
     public Task<bool> IsGrantedAsync(string name) => Task.FromResult(serviceProvider.GetRequiredService<IConfiguration>()
         .GetSection("GrantedPermissions").GetChildren().Any(permission => permission.Value == name));
-}
-
-public class MenuManager(IOptions<AbpNavigationOptions> options, IServiceProvider serviceProvider) : ITransientDependency
-{
-    public async Task<ApplicationMenu> GetAsync(string name)
-    {
-        var menu = new ApplicationMenu(name);
-        foreach (var contributor in options.Value.MenuContributors)
-        {
-            await contributor.ConfigureMenuAsync(new MenuConfigurationContext(menu, serviceProvider)).ConfigureAwait(false);
-        }
-
-        return menu;
-    }
 }

@@ -1,4 +1,3 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle.Notices;
 
 public class HmvNotice : Entity<Guid>

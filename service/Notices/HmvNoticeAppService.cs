@@ -1,4 +1,3 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle.Notices;
 
 public interface IHmvNoticeAppService : ICrudAppService<HmvNoticeDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateHmvNoticeDto>;

@@ -1,4 +1,3 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle.Teams;
 
 public class HmvTeam : Entity<Guid>

@@ -1,4 +1,3 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle.Teams;
 
 public interface IHmvTeamAppService : ICrudAppService<HmvTeamDto, Guid, PagedAndSortedResultRequestDto, CreateUpdateHmvTeamDto>;

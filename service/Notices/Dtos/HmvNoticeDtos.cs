@@ -1,40 +1,9 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle.Notices.Dtos;
 
-public class HmvNoticeDto : EntityDto<Guid>
-{
-    public string Title { get; set; }
+public record HmvNoticeDto(string Title, string Content) : EntityDto<Guid>;
 
-    public string Content { get; set; }
-}
+public record CreateUpdateHmvNoticeDto(string Title, string Content, List<Guid> VehicleIds);
 
-public class CreateUpdateHmvNoticeDto
-{
-    public string Title { get; set; }
+public record HmvNoticeVehicleDto(Guid NoticeId, Guid VehicleId, bool IsRead, DateTime RealTime) : EntityDto<Guid>;
 
-    public string Content { get; set; }
-
-    public List<Guid> VehicleIds { get; set; }
-}
-
-public class HmvNoticeVehicleDto : EntityDto<Guid>
-{
-    public Guid NoticeId { get; set; }
-
-    public Guid VehicleId { get; set; }
-
-    public bool IsRead { get; set; }
-
-    public DateTime RealTime { get; set; }
-}
-
-public class CreateUpdateHmvNoticeVehicleDto
-{
-    public Guid NoticeId { get; set; }
-
-    public Guid VehicleId { get; set; }
-
-    public bool IsRead { get; set; }
-
-    public DateTime RealTime { get; set; }
-}
+public record CreateUpdateHmvNoticeVehicleDto(Guid NoticeId, Guid VehicleId, bool IsRead, DateTime RealTime);

@@ -1,38 +1,9 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle.Teams.Dtos;
 
-public class HmvTeamDto : EntityDto<Guid>
-{
-    public string Name { get; set; }
+public record HmvTeamDto(string Name, string ImgUrl, string Remark, string ImId) : EntityDto<Guid>;
 
-    public string ImgUrl { get; set; }
+public record CreateUpdateHmvTeamDto(string Name, string ImgUrl, string Remark, string ImId);
 
-    public string Remark { get; set; }
+public record HmvTeamVehicleDto(Guid TeamId, string PlateNumber) : EntityDto<Guid>;
 
-    public string ImId { get; set; }
-}
-
-public class CreateUpdateHmvTeamDto
-{
-    public string Name { get; set; }
-
-    public string ImgUrl { get; set; }
-
-    public string Remark { get; set; }
-
-    public string ImId { get; set; }
-}
-
-public class HmvTeamVehicleDto : EntityDto<Guid>
-{
-    public Guid TeamId { get; set; }
-
-    public string PlateNumber { get; set; }
-}
-
-public class CreateUpdateHmvTeamVehicleDto
-{
-    public Guid TeamId { get; set; }
-
-    public string PlateNumber { get; set; }
-}
+public record CreateUpdateHmvTeamVehicleDto(Guid TeamId, string PlateNumber);

@@ -18,8 +18,7 @@ public class CreateModalModel : MaintenanceVehiclePageModel
 
     public virtual async Task OnGetAsync()
     {
-        var vehicles = await LazyServiceProvider.LazyGetRequiredService<IHmvTeamVehicleAppService>()
-            .GetListAsync(new PagedAndSortedResultRequestDto { MaxResultCount = int.MaxValue }).ConfigureAwait(false);
+        var vehicles = await LazyServiceProvider.LazyGetRequiredService<IHmvTeamVehicleAppService>().GetListAsync(new()).ConfigureAwait(false);
         Vehicles = vehicles.Items.Select(vehicle => new SelectListItem(vehicle.PlateNumber, vehicle.Id.ToString())).ToList();
     }
 

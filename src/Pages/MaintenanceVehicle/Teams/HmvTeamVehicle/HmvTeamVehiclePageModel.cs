@@ -1,4 +1,3 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle.Web.Pages.MaintenanceVehicle.Teams.HmvTeamVehicle;
 
 public abstract class HmvTeamVehiclePageModel : MaintenanceVehiclePageModel
@@ -7,8 +6,7 @@ public abstract class HmvTeamVehiclePageModel : MaintenanceVehiclePageModel
 
     public virtual async Task OnGetAsync()
     {
-        var teams = await LazyServiceProvider.LazyGetRequiredService<IHmvTeamAppService>()
-            .GetListAsync(new PagedAndSortedResultRequestDto { MaxResultCount = int.MaxValue }).ConfigureAwait(false);
+        var teams = await LazyServiceProvider.LazyGetRequiredService<IHmvTeamAppService>().GetListAsync(new()).ConfigureAwait(false);
         Teams = teams.Items.Select(team => new SelectListItem(team.Name, team.Id.ToString())).ToList();
     }
 }

@@ -1,4 +1,3 @@
-
 namespace Zalvotia.Highway.MaintenanceVehicle.Web.Pages.MaintenanceVehicle.Notices.HmvNotice.ViewModels;
 
 public class CreateEditHmvNoticeViewModel

@@ -4,14 +4,11 @@ const rows = table.createTBody();
 const dialog = document.body.appendChild(document.createElement('dialog'));
 
 async function load() {
-    const result = await (await fetch(`/api/maintenance-vehicle/${table.dataset.api}?maxResultCount=1000`)).json();
     rows.replaceChildren();
-    for (const item of result.items) {
+    for (const item of (await (await fetch('/api/maintenance-vehicle/' + table.dataset.api)).json()).items) {
         const row = rows.insertRow();
-        table.dataset.columns.split(',').forEach(column => row.insertCell().textContent = item[column] ?? '');
-        const edit = row.insertCell().appendChild(document.createElement('button'));
-        edit.textContent = table.dataset.edit;
-        edit.onclick = () => open('/EditModal?id=' + item.id);
+        table.dataset.columns.split(',').forEach(column => row.insertCell().textContent = item[column[0].toLowerCase() + column.slice(1)] ?? '');
+        row.insertCell().append(Object.assign(document.createElement('button'), { textContent: table.dataset.edit, onclick: () => open('/EditModal?id=' + item.id) }));
     }
 }
 
