@@ -64,7 +64,6 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared
             var localization = context.Services.ExecutePreConfiguredActions<AbpMvcDataAnnotationsLocalizationOptions>();
             var mvcBuilder = context.Services.AddMvc().AddDataAnnotationsLocalization(options => options.DataAnnotationLocalizerProvider =
                 (type, factory) => factory.Create(localization.AssemblyResources.GetValueOrDefault(type.Assembly, type)));
-            mvcBuilder.AddApplicationPartIfNotExists(GetType().Assembly);
             context.Services.ExecutePreConfiguredActions(mvcBuilder);
             context.Services.AddOptions<StaticFileOptions>().Configure<IOptions<AbpVirtualFileSystemOptions>>((options, files) =>
                 options.FileProvider = new CompositeFileProvider(files.Value.FileSets));
