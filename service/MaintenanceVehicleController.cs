@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Mvc;
+
 namespace Zalvotia.Highway.MaintenanceVehicle;
 
 [Route("api/maintenance-vehicle")]

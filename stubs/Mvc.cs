@@ -12,10 +12,13 @@ using Volo.Abp.ObjectMapping;
 using Volo.Abp.VirtualFileSystem;
 
 // Namespaces that are only named by using lines, each with a type so that C# resolves it.
-namespace Volo.Abp.AspNetCore.Mvc.UI.Bundling { class Namespace; }
-namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap { class Namespace; }
-namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared.Bundling { class Namespace; }
-namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared.Toolbars { class Namespace; }
+namespace Volo.Abp.AspNetCore.Mvc.UI
+{
+    namespace Bundling { class Namespace; }
+    namespace Bootstrap { class Namespace; }
+    namespace Theme.Shared.Bundling { class Namespace; }
+    namespace Theme.Shared.Toolbars { class Namespace; }
+}
 
 namespace Volo.Abp.AspNetCore.Mvc.Localization
 {

@@ -18,7 +18,7 @@ public class JobTests
         Array.ForEach(removedSettings, setting => host.UseSetting(setting, ""));
     }).CreateClient();
 
-    // Opens a dialog, then posts its ViewModel fields with its antiforgery token, as the browser does.
+    // Opens a dialog and posts its ViewModel fields with its antiforgery token, as the browser does.
     private async Task<string> PostAsync(string dialog, params string[] fields)
     {
         dialog = "/MaintenanceVehicle/" + dialog;
@@ -34,7 +34,7 @@ public class JobTests
         [.. (await _client.GetFromJsonAsync<JsonElement>("/api/maintenance-vehicle/" + api)).GetProperty("items").EnumerateArray()
             .Select(item => string.Join(" ", fields.Select(item.GetProperty)))];
 
-    // Asserts that the menu shows exactly these entries, in order, above the page's heading.
+    // The menu holds exactly these entries, in order, above the page's heading.
     private static void AssertMenu(string page, string heading, params string[] entries) =>
         Assert.Matches($"<nav>\\s*<a[^>]*>{string.Join("</a>\\s*<a[^>]*>", entries)}</a>\\s*</nav>\\s*<main><h1>{heading}</h1>", page);
 
