@@ -1,3 +1,4 @@
+using AutoMapper;
 using Microsoft.Extensions.Configuration;
 using Volo.Abp;
 using Volo.Abp.AutoMapper;
@@ -8,10 +9,8 @@ namespace Zalvotia.Highway.MaintenanceVehicle;
 [DependsOn(typeof(AbpAutoMapperModule))]
 public class MaintenanceVehicleHttpApiModule : AbpModule
 {
-    public override void PreConfigureServices(ServiceConfigurationContext context)
-    {
+    public override void PreConfigureServices(ServiceConfigurationContext context) =>
         PreConfigure<IMvcBuilder>(mvcBuilder => mvcBuilder.AddApplicationPartIfNotExists(typeof(MaintenanceVehicleHttpApiModule).Assembly));
-    }
 
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
@@ -25,5 +24,34 @@ public class MaintenanceVehicleHttpApiModule : AbpModule
     {
         using var scope = context.ServiceProvider.CreateScope();
         scope.ServiceProvider.GetRequiredService<MaintenanceVehicleDbContext>().Database.EnsureCreated();
+    }
+}
+
+public class MaintenanceVehicleDbContext(DbContextOptions<MaintenanceVehicleDbContext> options) : DbContext(options)
+{
+    public DbSet<HmvTeam> HmvTeams { get; set; }
+
+    public DbSet<HmvTeamVehicle> HmvTeamVehicles { get; set; }
+
+    public DbSet<HmvNotice> HmvNotices { get; set; }
+
+    public DbSet<HmvNoticeVehicle> HmvNoticeVehicles { get; set; }
+}
+
+public class MaintenanceVehicleApplicationAutoMapperProfile : Profile
+{
+    public MaintenanceVehicleApplicationAutoMapperProfile()
+    {
+        CreateMap<HmvTeam, HmvTeamDto>();
+        CreateMap<CreateUpdateHmvTeamDto, HmvTeam>();
+
+        CreateMap<HmvTeamVehicle, HmvTeamVehicleDto>();
+        CreateMap<CreateUpdateHmvTeamVehicleDto, HmvTeamVehicle>();
+
+        CreateMap<HmvNotice, HmvNoticeDto>();
+        CreateMap<CreateUpdateHmvNoticeDto, HmvNotice>();
+
+        CreateMap<HmvNoticeVehicle, HmvNoticeVehicleDto>();
+        CreateMap<CreateUpdateHmvNoticeVehicleDto, HmvNoticeVehicle>();
     }
 }

@@ -1,13 +1,8 @@
 // Stand-in for ABP's DDD, object-mapping and AutoMapper packages: CRUD over EF Core and AutoMapper.
-using System.Reflection;
 using AutoMapper;
 using AutoMapper.Internal;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.Options;
 using Volo.Abp.Application.Dtos;
-using Volo.Abp.DependencyInjection;
-using Volo.Abp.Modularity;
-using Volo.Abp.ObjectMapping;
 
 namespace Volo.Abp.ObjectMapping
 {
@@ -117,7 +112,7 @@ namespace Volo.Abp.Application.Services
         }
 
         private async Task<TEntity> FindAsync(TKey id) =>
-            await dbContext.FindAsync<TEntity>(id).ConfigureAwait(false) ?? throw new KeyNotFoundException($"{typeof(TEntity).Name} {id}");
+            await dbContext.FindAsync<TEntity>(id).ConfigureAwait(false) ?? throw new KeyNotFoundException(id.ToString());
 
         private TEntityDto MapToDto(TEntity entity) => objectMapper.Map<TEntity, TEntityDto>(entity);
     }

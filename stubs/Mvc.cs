@@ -1,14 +1,9 @@
 // Stand-in for ABP's MVC UI, theme and virtual file system packages.
-using System.Reflection;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.Extensions.FileProviders;
-using Microsoft.Extensions.Options;
 using Volo.Abp.AspNetCore.Mvc.Localization;
-using Volo.Abp.DependencyInjection;
-using Volo.Abp.Modularity;
-using Volo.Abp.ObjectMapping;
 using Volo.Abp.VirtualFileSystem;
 
 // Namespaces that are only named by using lines, each with a type so that C# resolves it.

@@ -1,4 +1,3 @@
-// Fills a list page's table from its endpoint and runs its New and Edit dialogs.
 const table = document.querySelector('table[data-api]');
 const rows = table.createTBody();
 const dialog = document.body.appendChild(document.createElement('dialog'));

@@ -8,6 +8,6 @@ public class CreateEditHmvNoticeViewModel
     [Display(Name = "HmvNoticeContent")]
     public string Content { get; set; }
 
-    [Display(Name = "HmvNoticeVehicleIds")]
+    [Display(Name = "Menu:HmvTeamVehicle")]
     public List<Guid> VehicleIds { get; set; }
 }

@@ -1,0 +1,9 @@
+global using Microsoft.EntityFrameworkCore;
+global using Volo.Abp.Application.Dtos;
+global using Volo.Abp.Application.Services;
+global using Volo.Abp.Domain.Entities;
+global using Volo.Abp.ObjectMapping;
+global using Zalvotia.Highway.MaintenanceVehicle.Notices;
+global using Zalvotia.Highway.MaintenanceVehicle.Notices.Dtos;
+global using Zalvotia.Highway.MaintenanceVehicle.Teams;
+global using Zalvotia.Highway.MaintenanceVehicle.Teams.Dtos;
