@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Zalvotia.Highway.MaintenanceVehicle.Tests;
 
-public class JobTests
+public class PageTests
 {
     private readonly HttpClient _client = Client();
 
