@@ -20,8 +20,8 @@ public class EditModalModel : MaintenanceVehiclePageModel
 
     public virtual async Task OnGetAsync()
     {
-        var ret = await _service.GetAsync(Id).ConfigureAwait(false);
-        ViewModel = ObjectMapper.Map<HmvNoticeDto, CreateEditHmvNoticeViewModel>(ret);
+        var dto = await _service.GetAsync(Id).ConfigureAwait(false);
+        ViewModel = ObjectMapper.Map<HmvNoticeDto, CreateEditHmvNoticeViewModel>(dto);
     }
 
     public virtual async Task<IActionResult> OnPostAsync()

@@ -20,8 +20,8 @@ public class EditModalModel : MaintenanceVehiclePageModel
 
     public virtual async Task OnGetAsync()
     {
-        var ret = await _service.GetAsync(Id).ConfigureAwait(false);
-        ViewModel = ObjectMapper.Map<HmvNoticeVehicleDto, CreateEditHmvNoticeVehicleViewModel>(ret);
+        var dto = await _service.GetAsync(Id).ConfigureAwait(false);
+        ViewModel = ObjectMapper.Map<HmvNoticeVehicleDto, CreateEditHmvNoticeVehicleViewModel>(dto);
     }
 
     public virtual async Task<IActionResult> OnPostAsync()

@@ -36,8 +36,8 @@ public class EditModalModel : MaintenanceVehiclePageModel
     
     public virtual async Task OnGetAsync()
     {
-        var ret = await _service.GetAsync(Id).ConfigureAwait(false);
-        ViewModel = ObjectMapper.Map<HmvTeamDto, CreateEditHmvTeamViewModel>(ret);
+        var dto = await _service.GetAsync(Id).ConfigureAwait(false);
+        ViewModel = ObjectMapper.Map<HmvTeamDto, CreateEditHmvTeamViewModel>(dto);
     }
     
     /// <summary>

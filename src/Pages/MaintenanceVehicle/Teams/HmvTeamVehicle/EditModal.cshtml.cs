@@ -38,8 +38,8 @@ public class EditModalModel : HmvTeamVehiclePageModel
     {
         await base.OnGetAsync().ConfigureAwait(false);
         
-        var ret = await _service.GetAsync(Id).ConfigureAwait(false);
-        ViewModel = ObjectMapper.Map<HmvTeamVehicleDto, CreateEditHmvTeamVehicleViewModel>(ret);
+        var dto = await _service.GetAsync(Id).ConfigureAwait(false);
+        ViewModel = ObjectMapper.Map<HmvTeamVehicleDto, CreateEditHmvTeamVehicleViewModel>(dto);
     }
     
     /// <summary>
